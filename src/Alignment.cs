@@ -1,0 +1,12 @@
+/// <summary>
+/// None is 0, so a default or unset value means no alignment.
+/// </summary>
+public enum Alignment {
+	None = 0,
+	LeftTop = 1,
+	RightTop = 2,
+	LeftBot = 3,
+	RightBot = 4,
+	MiddleTop = 5,
+	MiddleBot = 6,
+}

@@ -1,0 +1,5 @@
+/// <summary>
+/// Declares no members, so only the type itself carries meaning.
+/// </summary>
+internal class EmptyMarker {
+}

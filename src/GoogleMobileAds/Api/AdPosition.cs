@@ -1,0 +1,13 @@
+namespace GoogleMobileAds.Api {
+	/// <summary>
+	/// Values are explicit, so anything storing them as numbers depends on them staying fixed.
+	/// </summary>
+	public enum AdPosition {
+		Top = 0,
+		Bottom = 1,
+		TopLeft = 2,
+		TopRight = 3,
+		BottomLeft = 4,
+		BottomRight = 5,
+	}
+}
