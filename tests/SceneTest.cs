@@ -1,0 +1,12 @@
+using UnityEngine;
+using Xunit;
+
+// The engine stand-in's state is static, as Unity's is: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Each test starts on a new run of the player with an empty scene.</summary>
+public abstract class SceneTest {
+	protected SceneTest() {
+		Host.Reset();
+	}
+}
