@@ -400,15 +400,13 @@ public class MainMenu : MonoBehaviour
 
                 if (!unlockBtn3)
                 {
-                    // This third lock reuses the lockBtn2 style, not lockBtn3.
-                    if (GUI.Button(new Rect(Screen.width / 100f * 60, Screen.height / 100f * 20, Screen.width / 100f * 15, Screen.height / 100f * 15), string.Empty, lockBtn2))
+                    if (GUI.Button(new Rect(Screen.width / 100f * 60, Screen.height / 100f * 20, Screen.width / 100f * 15, Screen.height / 100f * 15), string.Empty, lockBtn3))
                     {
 
                     }
                 }
             }
-            // Page 1 shows levels 7 to 12. Levels 10 and 11 sit at 40% and 20% in the second row,
-            // so the row is not in numeric order.
+            // Page 1 shows levels 7 to 12.
             if (SecondMenu2)
             {
                 GUI.Box(new Rect(Screen.width / 100f * 20, Screen.height / 100f * 10, Screen.width / 100f * 60, Screen.height / 100f * 60), string.Empty, seconPic);//menu
@@ -422,10 +420,10 @@ public class MainMenu : MonoBehaviour
                 {
                 }
                 //------------rows 2----------
-                if (GUI.Button(new Rect(Screen.width / 100f * 40, Screen.height / 100f * 40, Screen.width / 100f * 15, Screen.height / 100f * 15), string.Empty, level10))
+                if (GUI.Button(new Rect(Screen.width / 100f * 20, Screen.height / 100f * 40, Screen.width / 100f * 15, Screen.height / 100f * 15), string.Empty, level10))
                 {
                 }
-                if (GUI.Button(new Rect(Screen.width / 100f * 20, Screen.height / 100f * 40, Screen.width / 100f * 15, Screen.height / 100f * 15), string.Empty, level11))
+                if (GUI.Button(new Rect(Screen.width / 100f * 40, Screen.height / 100f * 40, Screen.width / 100f * 15, Screen.height / 100f * 15), string.Empty, level11))
                 {
                 }
                 if (GUI.Button(new Rect(Screen.width / 100f * 60, Screen.height / 100f * 40, Screen.width / 100f * 15, Screen.height / 100f * 15), string.Empty, level12))
@@ -446,10 +444,10 @@ public class MainMenu : MonoBehaviour
                 {
                 }
                 //------------rows 2----------
-                if (GUI.Button(new Rect(Screen.width / 100f * 40, Screen.height / 100f * 40, Screen.width / 100f * 15, Screen.height / 100f * 15), string.Empty, level16))
+                if (GUI.Button(new Rect(Screen.width / 100f * 20, Screen.height / 100f * 40, Screen.width / 100f * 15, Screen.height / 100f * 15), string.Empty, level16))
                 {
                 }
-                if (GUI.Button(new Rect(Screen.width / 100f * 20, Screen.height / 100f * 40, Screen.width / 100f * 15, Screen.height / 100f * 15), string.Empty, level17))
+                if (GUI.Button(new Rect(Screen.width / 100f * 40, Screen.height / 100f * 40, Screen.width / 100f * 15, Screen.height / 100f * 15), string.Empty, level17))
                 {
                 }
                 if (GUI.Button(new Rect(Screen.width / 100f * 60, Screen.height / 100f * 40, Screen.width / 100f * 15, Screen.height / 100f * 15), string.Empty, level18))
