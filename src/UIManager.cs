@@ -14,8 +14,11 @@ public class UIManager : MonoBehaviour {
             PlayerPrefs.SetInt("ZoomValue", 1);
             Debug.Log("PlayerPrefs : " + PlayerPrefs.GetInt("ZoomValue"));
         }
-        // Level is 1-based, so level 1 turns on Level[0]. If Level is unset, GetInt returns 0 and
-        // the index becomes -1.
+        // Level is 1-based, so level 1 turns on Level[0]. It is seeded to 1 on first run too.
+        if (PlayerPrefs.GetInt("Level", 0) == 0)
+        {
+            PlayerPrefs.SetInt("Level", 1);
+        }
         Level[PlayerPrefs.GetInt("Level") - 1].SetActive(true);
     }
 	void Update () {

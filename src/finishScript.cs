@@ -65,7 +65,7 @@ public class finishScript : MonoBehaviour {
 		{
 		Application.LoadLevel("mainMenu");
 		}
-		if(levelname=="Gameleve9")
+		if(levelname=="Gamelevel9")
 		{
 		PlayerPrefs.SetInt("sahne4", 1);
 		PlayerPrefs.Save();

@@ -30,6 +30,7 @@ public class timenote : MonoBehaviour
     public UnityEngine.UI.Text ObjectiveText;
     public UnityEngine.GameObject WarningText;
     private bool hasShownInter;
+    private bool levelRaised;
     public GoogleMobileAdsDemoScript googleMobileAdsDemoScript;
     public AudioClip btnClick;
     public float waitTime = 30.0f;
@@ -39,8 +40,8 @@ public class timenote : MonoBehaviour
     {
         
         StartCoroutine(GameTime());
-        // The kill target equals the level number, so level 3 needs 3 kills.
-        TotalCount = PlayerPrefs.GetInt("Level");
+        // The kill target equals the level number, so level 3 needs 3 kills; a first run is level 1.
+        TotalCount = PlayerPrefs.GetInt("Level", 1);
         counter = 0;
         ObjectiveText.text = "" + TotalCount;
         // The objective dialog hides 5 seconds after the level starts.
@@ -69,19 +70,23 @@ public class timenote : MonoBehaviour
             Time.timeScale = 0;
 
         }
-        // This runs every frame once the target is met. hasShownInter makes the ad and the level
-        // increment happen only once.
+        // This runs every frame once the target is met. levelRaised makes the level increment
+        // happen only once, and hasShownInter the ad.
         if (DemoRpgCharaCS.val == TotalCount)
         {
-            if (!hasShownInter)
+            if (!levelRaised)
             {
-                googleMobileAdsDemoScript.ShowInterstitial();
+                if (!hasShownInter)
+                {
+                    googleMobileAdsDemoScript.ShowInterstitial();
+                    hasShownInter = true;
+                }
                 PlayerPrefs.SetInt("Level", PlayerPrefs.GetInt("Level") + 1);
                 print(PlayerPrefs.GetInt("Level"));
                 // UnlockLevel mirrors the newly incremented Level.
                 PlayerPrefs.SetInt("UnlockLevel", PlayerPrefs.GetInt("Level"));
 
-                hasShownInter = true;
+                levelRaised = true;
                 
             }
             
