@@ -45,12 +45,12 @@ public class Pathfollower : MonoBehaviour
     void getChildpoints()
     {
         int i = 0;
-        // GetComponentsInChildren includes path itself, so the path root is also a possible
-        // target.
+        // GetComponentsInChildren includes path itself, which is no target.
         Transform[] allpoint = path.GetComponentsInChildren<Transform>();
-        pathpoint = new Transform[allpoint.Length];
+        pathpoint = new Transform[allpoint.Length - 1];
         foreach (Transform point in allpoint)
         {
+            if (point == path) continue;
             pathpoint[i] = point;
             i++;
 

@@ -31,11 +31,12 @@ public class SimplePathFollow : MonoBehaviour
     void getChildpoints()
     {
         int i = 0;
-        // The list includes the path transform itself as a possible target.
+        // The list includes the path transform itself, which is no target.
         Transform[] allpoint = path.GetComponentsInChildren<Transform>();
-        pathpoint = new Transform[allpoint.Length];
+        pathpoint = new Transform[allpoint.Length - 1];
         foreach (Transform point in allpoint)
         {
+            if (point == path) continue;
             pathpoint[i] = point;
             i++;
 

@@ -173,6 +173,9 @@ public class jCar : MonoBehaviour {
 				wd.col.sidewaysFriction = fc;
 			}
 		}
+		// A driven wheel rolls 2 pi r per revolution, so rpm * rpmtodist is metres per second.
+		foreach (WheelData wd in wheels)
+			if (wd.motor) rpmtodist = 2 * Mathf.PI * wd.col.radius / 60;
 		// Adds the offset to the centre of mass the rigidbody already has.
 		rigidbody.centerOfMass += shiftCentre;		
 		audioSource = GetComponent(typeof(AudioSource)) as AudioSource;
