@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -8,5 +10,18 @@ using Xunit;
 public abstract class SceneTest {
 	protected SceneTest() {
 		Host.Reset();
+	}
+
+	/// <summary>What the scripts log while act runs.</summary>
+	protected static string Logged(Action act) {
+		TextWriter console = Console.Out;
+		StringWriter log = new StringWriter();
+		Console.SetOut(log);
+		try {
+			act();
+		} finally {
+			Console.SetOut(console);
+		}
+		return log.ToString();
 	}
 }
