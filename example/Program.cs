@@ -70,7 +70,7 @@ static class Program {
 
 	class Level {
 		public GameObject[] levels;
-		public GameObject zoom, controller, player, enemy, car, animal, smoke;
+		public GameObject zoom, controller, player, enemy, car, animal;
 		public timenote note;
 		public jCar jcar;
 		public vites gearButton;
@@ -144,8 +144,7 @@ static class Program {
 		l.animal = new GameObject("animal");
 		l.animal.AddComponent<Collider>();
 		l.animal.AddComponent<Pathfollower>().path = path;
-		l.smoke = new GameObject("smoke");
-		l.smoke.AddComponent<dest>();
+		new GameObject("smoke").AddComponent<dest>();
 		return l;
 	}
 
