@@ -217,11 +217,10 @@ static class Program {
 		l.controller.SendMessage("OnRateUs");
 		Say("rate us -> opens {0}", Application.openedURL);
 		l.controller.SendMessage("OnNext");
-		Say("next -> loading screen {0}, scene asked for: {1}", note.loadedScreen.activeSelf, Application.requestedLevel);
+		Say("next -> loading screen {0}, scene asked for: {1}, time scale {2}", note.loadedScreen.activeSelf, Application.requestedLevel, Time.timeScale);
 	}
 
 	static void Lose(Level l) {
-		Time.timeScale = 1;
 		Host.Frame();
 		timenote note = l.note;
 		Say("level scene again: {0} on, objective {1}, kill counter {2}", l.levels.First(o => o.activeSelf).name, note.ObjectiveText.text, note.KillCounter.text);
@@ -238,7 +237,7 @@ static class Program {
 		l.controller.SendMessage("ONPuase");
 		Say("pause after game over: pause panel {0}", note.pauseMenu.activeSelf);
 		l.controller.SendMessage("ONHome");
-		Say("home -> scene asked for: {0}, interstitials {1}", Application.requestedLevel, l.ads.interstitialsShown);
+		Say("home -> scene asked for: {0}, interstitials {1}, time scale {2}", Application.requestedLevel, l.ads.interstitialsShown, Time.timeScale);
 		Host.keys.Add("w");
 		Host.Frame();
 		Host.keys.Clear();
@@ -249,7 +248,6 @@ static class Program {
 	}
 
 	static void Finish() {
-		Time.timeScale = 1;
 		Host.NewScene("Gamelevel9", 11);
 		GameObject finish = new GameObject("finish");
 		finish.AddComponent<finishScript>();

@@ -79,49 +79,49 @@ public class finishScript : MonoBehaviour {
 		}
 		if(levelname=="Gamelevel11")
 		{
-		PlayerPrefs.SetInt("sahne10", 1);
+		PlayerPrefs.SetInt("sahne11", 1);
 		PlayerPrefs.Save();
 		Application.LoadLevel("levelMenu");	
 		}
 		if(levelname=="Gamelevel12")
 		{
-		PlayerPrefs.SetInt("sahne10", 1);
+		PlayerPrefs.SetInt("sahne12", 1);
 		PlayerPrefs.Save();
 		Application.LoadLevel("levelMenu");	
 		}
 		if(levelname=="Gamelevel13")
 		{
-		PlayerPrefs.SetInt("sahne10", 1);
+		PlayerPrefs.SetInt("sahne13", 1);
 		PlayerPrefs.Save();
 		Application.LoadLevel("levelMenu");	
 		}
 		if(levelname=="Gamelevel14")
 		{
-		PlayerPrefs.SetInt("sahne10", 1);
+		PlayerPrefs.SetInt("sahne14", 1);
 		PlayerPrefs.Save();
 		Application.LoadLevel("levelMenu");	
 		}
 		if(levelname=="Gamelevel15")
 		{
-		PlayerPrefs.SetInt("sahne10", 1);
+		PlayerPrefs.SetInt("sahne15", 1);
 		PlayerPrefs.Save();
 		Application.LoadLevel("levelMenu");	
 		}
 		if(levelname=="Gamelevel16")
 		{
-		PlayerPrefs.SetInt("sahne10", 1);
+		PlayerPrefs.SetInt("sahne16", 1);
 		PlayerPrefs.Save();
 		Application.LoadLevel("levelMenu");	
 		}
 		if(levelname=="Gamelevel17")
 		{
-		PlayerPrefs.SetInt("sahne10", 1);
+		PlayerPrefs.SetInt("sahne17", 1);
 		PlayerPrefs.Save();
 		Application.LoadLevel("levelMenu");	
 		}
 		if(levelname=="Gamelevel18")
 		{
-		PlayerPrefs.SetInt("sahne10", 1);
+		PlayerPrefs.SetInt("sahne18", 1);
 		PlayerPrefs.Save();
 		Application.LoadLevel("levelMenu");	
 		}

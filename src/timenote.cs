@@ -196,6 +196,7 @@ public class timenote : MonoBehaviour
     {
         audio.PlayOneShot(btnClick);
         googleMobileAdsDemoScript.ShowInterstitial();
+        Time.timeScale = 1.0f;
         Application.LoadLevel("mainMenu");
 
     }
@@ -203,6 +204,7 @@ public class timenote : MonoBehaviour
     {
         audio.PlayOneShot(btnClick);
         loadedScreen.SetActive(true);
+        Time.timeScale = 1.0f;
         // Reloads the current scene; the next level comes from the Level pref that was already
         // incremented.
         Application.LoadLevel(Application.loadedLevel);

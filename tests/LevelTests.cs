@@ -82,6 +82,10 @@ public class LevelTests : SceneTest {
 		Assert.Equal(3, PlayerPrefs.GetInt("Level"));
 		Assert.Equal(3, PlayerPrefs.GetInt("UnlockLevel"));
 		Assert.Equal(1, ads.interstitialsShown);
+
+		note.gameObject.SendMessage("OnNext");
+		Assert.Equal(0, Application.requestedLevel);
+		Assert.Equal(1, Time.timeScale);
 	}
 
 	[Fact]
@@ -122,6 +126,7 @@ public class LevelTests : SceneTest {
 		note.gameObject.SendMessage("ONHome");
 		Assert.Equal("mainMenu", Application.requestedLevel);
 		Assert.Equal(2, ads.interstitialsShown);
+		Assert.Equal(1, Time.timeScale);
 	}
 
 	[Fact]
@@ -140,7 +145,8 @@ public class LevelTests : SceneTest {
 	[Fact]
 	public void FinishLineSavesItsLevelsFlagAndLeaves() {
 		foreach ((string level, string flag, string next) in new[] {
-			("Gamelevel1", "sahne2", "levelMenu"), ("Gamelevel8", null, "mainMenu"), ("Gamelevel9", "sahne4", "levelMenu") }) {
+			("Gamelevel1", "sahne2", "levelMenu"), ("Gamelevel8", null, "mainMenu"), ("Gamelevel9", "sahne4", "levelMenu"),
+			("Gamelevel11", "sahne11", "levelMenu") }) {
 			Host.NewScene(level, 0);
 			PlayerPrefs.DeleteAll();
 			GameObject finish = new GameObject("finish");
