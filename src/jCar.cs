@@ -314,12 +314,12 @@ public class jCar : MonoBehaviour {
 						col.motorTorque = 0;
 				} else {
 					//hareket hizi==> ileride yavas giderken cok gaza basilirsa trabzon'dan devam ediliyor hissini ortadan kaldiriyor...
-					float srpm=col.motorTorque; 
+					float oldTorque=col.motorTorque; 
 					// Forward eases 10% per step toward newTorque. With geri, old torque decays by
 					// 0.7 and 10% of newTorque is subtracted, so from 0 with newTorque 900 it
 					// becomes -90.
-					if(!geri)col.motorTorque=srpm*0.9f+newTorque*0.1f; 
-					if (geri)col.motorTorque=srpm*0.7f-newTorque*0.1f;
+					if(!geri)col.motorTorque=oldTorque*0.9f+newTorque*0.1f; 
+					if (geri)col.motorTorque=oldTorque*0.7f-newTorque*0.1f;
 					
 
 				}
