@@ -120,7 +120,7 @@ public class jCar : MonoBehaviour {
 		wheels[3] = SetWheelParams(wheelBL, 0, mb);
 		
 		if (isTractor) {
-			for (int i = 0; i < 4; i++) {
+			for (int i = 0; i < wheels.Length; i++) {
 				WheelData wd = wheels[i];
 				wd.col.suspensionDistance = suspensionDistance;
 				JointSpring spr = wd.col.suspensionSpring;
