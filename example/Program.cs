@@ -211,7 +211,7 @@ static class Program {
 		Host.Touch(l.player, l.enemy);
 		Host.Frame();
 		Host.Frame();
-		Say("player enters the enemy's trigger: kills {0}, enemy {1}, kill counter {2}", DemoRpgCharaCS.val, GameObject.Find("enemy") == null ? "gone" : "still there", note.KillCounter.text);
+		Say("player enters the enemy's trigger: kills {0}, enemy {1}, kill counter {2}", DemoRpgCharaCS.kills, GameObject.Find("enemy") == null ? "gone" : "still there", note.KillCounter.text);
 		Say("level complete: panel {0}, time scale {1}, Level saved {2}, UnlockLevel {3}, interstitials {4}",
 			note.LevelCompleteMenu.activeSelf, Time.timeScale, PlayerPrefs.GetInt("Level"), PlayerPrefs.GetInt("UnlockLevel"), l.ads.interstitialsShown);
 		l.controller.SendMessage("OnRateUs");

@@ -1,13 +1,13 @@
 using UnityEngine;
 
 /// <summary>
-/// The player's character. val counts the enemies it has killed in this level.
+/// The player's character. kills counts the enemies it has killed in this level.
 /// </summary>
 public class DemoRpgCharaCS : MonoBehaviour {
-	public static int val;
+	public static int kills;
 
 	void Start () {
-		val = 0;
+		kills = 0;
 	}
 
 	/// <summary>
@@ -16,7 +16,7 @@ public class DemoRpgCharaCS : MonoBehaviour {
 	/// </summary>
 	void OnTriggerEnter (Collider other) {
 		if (other.gameObject.GetComponent<enemies>() != null) {
-			val++;
+			kills++;
 			Destroy(other.gameObject);
 		}
 	}

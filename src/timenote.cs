@@ -52,7 +52,7 @@ public class timenote : MonoBehaviour
     }
     void Update()
     {
-        KillCounter.text = "" + (TotalCount - DemoRpgCharaCS.val);
+        KillCounter.text = "" + (TotalCount - DemoRpgCharaCS.kills);
 
         if ((Input.GetKey("escape")))
         {
@@ -72,7 +72,7 @@ public class timenote : MonoBehaviour
         }
         // This runs every frame once the target is met. levelRaised makes the level increment
         // happen only once, and hasShownInter the ad.
-        if (DemoRpgCharaCS.val == TotalCount)
+        if (DemoRpgCharaCS.kills == TotalCount)
         {
             if (!levelRaised)
             {

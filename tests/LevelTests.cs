@@ -70,12 +70,12 @@ public class LevelTests : SceneTest {
 		Host.Run(5.1f);
 		Assert.False(note.ObjectiveDialog.activeSelf);
 		Assert.Equal("2", note.ObjectiveText.text);
-		DemoRpgCharaCS.val = 1;
+		DemoRpgCharaCS.kills = 1;
 		Host.Frame();
 		Assert.Equal("1", note.KillCounter.text);
 		Assert.False(note.LevelCompleteMenu.activeSelf);
 
-		DemoRpgCharaCS.val = 2;
+		DemoRpgCharaCS.kills = 2;
 		Host.Run(0.1f);
 		Assert.True(note.LevelCompleteMenu.activeSelf);
 		Assert.Equal(0, Time.timeScale);
@@ -97,7 +97,7 @@ public class LevelTests : SceneTest {
 		note.gameObject.SendMessage("ONPuase");
 		Assert.True(note.pauseMenu.activeSelf);
 		note.gameObject.SendMessage("ONResume");
-		DemoRpgCharaCS.val = 1;
+		DemoRpgCharaCS.kills = 1;
 		Host.Frame();
 		Assert.Equal(2, PlayerPrefs.GetInt("Level"));
 		Assert.Equal(1, ads.interstitialsShown);

@@ -12,15 +12,15 @@ public class PlayerTests : SceneTest {
 		enemy.AddComponent<enemies>();
 		GameObject tree = new GameObject("tree");
 		tree.AddComponent<Collider>().isTrigger = true;
-		DemoRpgCharaCS.val = 3;
+		DemoRpgCharaCS.kills = 3;
 		Host.Frame();
-		Assert.Equal(0, DemoRpgCharaCS.val);
+		Assert.Equal(0, DemoRpgCharaCS.kills);
 
 		Host.Touch(player, tree);
 		Host.Touch(player, enemy);
 		Host.Frame();
 
-		Assert.Equal(1, DemoRpgCharaCS.val);
+		Assert.Equal(1, DemoRpgCharaCS.kills);
 		Assert.Null(GameObject.Find("enemy"));
 		Assert.NotNull(GameObject.Find("tree"));
 	}
